@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class PlayerController : MonoBehaviour
 {
-    public float speed = 3000000.0f;
+    public float speed = 60000.0f;
     public float jumpPower = 30000.0f;
 
     public float mouseSensivity = 10000.0f;
@@ -23,8 +23,8 @@ public class PlayerController : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float fowardSpeed = Input.GetAxis("Vertical") * Time.deltaTime * speed;
-        float sideSpeed = Input.GetAxis("Horizontal") * Time.deltaTime * speed;
+        float fowardSpeed = Input.GetAxis("Vertical") * speed;
+        float sideSpeed = Input.GetAxis("Horizontal") * speed;
 
         float horizontalMouse = Input.GetAxis("Mouse X") * Time.deltaTime * mouseSensivity;
         float verticalMouse = Input.GetAxis("Mouse Y") * Time.deltaTime * mouseSensivity;
