@@ -23,7 +23,7 @@ public class PlayerController : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float fowardSpeed = Input.GetAxis("Vertical") * speed;
+        float forwardSpeed = Input.GetAxis("Vertical") * speed;
         float sideSpeed = Input.GetAxis("Horizontal") * speed;
 
         float horizontalMouse = Input.GetAxis("Mouse X") * Time.deltaTime * mouseSensivity;
@@ -39,7 +39,7 @@ public class PlayerController : MonoBehaviour
         
         GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
 
-        GetComponent<Rigidbody>().velocity = transform.rotation * (new Vector3(sideSpeed, rigidbody.velocity.y, fowardSpeed));
+        GetComponent<Rigidbody>().velocity = transform.rotation * (new Vector3(sideSpeed, rigidbody.velocity.y, forwardSpeed));
 
         RaycastHit hit;
         Physics.Raycast(new Ray(transform.position, -transform.up), out hit, 2f);
